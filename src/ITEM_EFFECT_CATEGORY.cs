@@ -1,0 +1,5 @@
+public enum ITEM_EFFECT_CATEGORY
+{
+    None,
+    GameMoney,
+}

@@ -1,0 +1,4 @@
+public class LoginState
+{
+    public static int platformType;
+}

@@ -1,0 +1,5 @@
+public enum MsgID
+{
+    Ok,
+    Cancel,
+}

@@ -1,0 +1,5 @@
+public class StringData
+{
+    public int id;
+    public string text;
+}

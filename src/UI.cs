@@ -1,0 +1,8 @@
+public enum UI
+{
+    MessageLogoBox,
+    VersusWeeklyRewardBox,
+    WaitingUI,
+    ItemToolTip,
+    EffectVersusGrade,
+}

@@ -1,0 +1,5 @@
+public enum UIEffectSound
+{
+    Ok,
+    Cancel,
+}

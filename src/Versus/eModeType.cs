@@ -1,0 +1,8 @@
+namespace Versus
+{
+    public enum eModeType
+    {
+        Action,
+        Simulation,
+    }
+}

@@ -1,0 +1,12 @@
+namespace Versus
+{
+    public enum eRankKind
+    {
+        UserRank,
+        UserClass,
+        MaxSuccessive,
+        HomeRun,
+        StrikeOut,
+        Count,
+    }
+}

@@ -1,0 +1,4 @@
+public class VersusDefineData
+{
+    public int playCountForDefaultReward;
+}

@@ -1,0 +1,6 @@
+public class VersusInfo
+{
+    public Versus.eModeType modeType;
+    public VersusResultInfo resultInfo = new VersusResultInfo();
+    public VersusRewardInfo rewardInfo = new VersusRewardInfo();
+}
