@@ -26,9 +26,9 @@ public class AccountInfoPopup : UIBase
         base.Clear();
     }
 
-    public override bool Shuts()
+    public override bool OnBackKey()
     {
-		Gong.Platform.GPSDK.PushLog ("[AccountInfoPopup] Shuts");
+		Gong.Platform.GPSDK.PushLog ("[AccountInfoPopup] OnBackKey");
 
         AppSound.PlayUISound(UIEffectSound.Cancel);
         return true;

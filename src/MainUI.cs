@@ -21,7 +21,7 @@ public class MainUI : MonoBehaviour
         }
 
         UIBase frontUI = uiOrder.FindLast(ui => ui.gameObject.activeSelf);
-        if (null != frontUI && frontUI.Shuts())
+        if (null != frontUI && frontUI.OnBackKey())
         {
             frontUI.SetActive(false);
         }

@@ -10,7 +10,7 @@ public class MessageLogoBoxUI : UIBase
 
     private Action<MsgID> callback;
 
-    public override bool Shuts()
+    public override bool OnBackKey()
     {
         OnCancel();
         return true;

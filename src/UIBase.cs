@@ -10,7 +10,7 @@ public class UIBase : MonoBehaviour
     {
     }
 
-    public virtual bool Shuts()
+    public virtual bool OnBackKey()
     {
         return true;
     }

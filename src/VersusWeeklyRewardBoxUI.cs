@@ -32,7 +32,7 @@ public class VersusWeeklyRewardBoxUI : UIBase
         base.Clear();
     }
 
-    public override bool Shuts()
+    public override bool OnBackKey()
     {
         OnClose();
         return true;
