@@ -70,9 +70,9 @@ public class AppMoveTester : MonoBehaviour
 		Act (710, 180, gs, 900, 2, "룰렛 (캐시)");
 	}
 
-    void Act(int x, int y, GUIStyle style, int val1, int val2, string Title)
+    void Act(int x, int y, GUIStyle style, int moveType, int subType, string title)
     {
-        if (GUI.Button(new Rect(x, y, 98, 38), Title, style))
-            AppMove.Action(val1, val2);
+        if (GUI.Button(new Rect(x, y, 98, 38), title, style))
+            AppMove.Action(moveType, subType);
     }
 }
