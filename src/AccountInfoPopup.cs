@@ -99,26 +99,26 @@ public class AccountInfoPopup : UIBase
 
 		if(!user.isLinked) {
 			if (user.provider.Equals ("1")) {
-				message = string.Format ("게스트 로그인의 게임 닉네임 게임데이터를 선택한 계정으로 계정연동 합니다.\n" + 
+				message = "게스트 로그인의 게임 닉네임 게임데이터를 선택한 계정으로 계정연동 합니다.\n" + 
 				                         "예를 선택하시면 모든 창을 닫고 로그인 화면으로 이동 합니다.\n\n" + 
-                                         "선택 된 계정 : " + platformName + "(" + user.uid + ")");
+                                         "선택 된 계정 : " + platformName + "(" + user.uid + ")";
 			} else {
 				if (user.provider.Equals ("4")) {
-					message = string.Format ("" + platformName + "(" + user.uid + ") 을 추가 연동하여\n" +
+					message = platformName + "(" + user.uid + ") 을 추가 연동하여\n" +
                                              "게임데이터를 동일하게 사용할 수 있습니다.\n" +
                                              "연동 계정으로 추가하시겠습니까?\n" +
-                                             "예를 선택하시면 모든 창을 닫고 로그인 화면으로 이동합니다.");
+                                             "예를 선택하시면 모든 창을 닫고 로그인 화면으로 이동합니다.";
 				} else {
 					if (user.email == null || user.email.Length <= 0) {
-						message = string.Format ("" + platformName + "(" + user.uid + ") 을 추가 연동하여\n" + 
+						message = platformName + "(" + user.uid + ") 을 추가 연동하여\n" + 
                                                  "게임데이터를 동일하게 사용할 수 있습니다.\n" + 
                                                  "연동 계정으로 추가하시겠습니까?\n" + 
-                                                 "예를 선택하시면 모든 창을 닫고 로그인 화면으로 이동합니다.");
+                                                 "예를 선택하시면 모든 창을 닫고 로그인 화면으로 이동합니다.";
 					} else {
-						message = string.Format ("" + platformName + "(" + user.email + ") 을 추가 연동하여\n" + 
+						message = platformName + "(" + user.email + ") 을 추가 연동하여\n" + 
                                                  "게임데이터를 동일하게 사용할 수 있습니다.\n" +
                                                  "연동 계정으로 추가하시겠습니까?\n" + 
-                                                 "예를 선택하시면 모든 창을 닫고 로그인 화면으로 이동합니다.");
+                                                 "예를 선택하시면 모든 창을 닫고 로그인 화면으로 이동합니다.";
 					}
 				}
 			}
@@ -147,15 +147,15 @@ public class AccountInfoPopup : UIBase
             , MsgButton.OkCancel, "계정연동", message, "예", "아니오");
         } else {
 			if (user.email == null || user.email.Length <= 0) {
-				message = string.Format (""+ platformName + "(" + user.uid + ") 계정은\n" +
-                                         "" + user.platformUID  + " 유저키의 게임 데이터를 사용 중인 \n계정이어서 연동이 불가합니다.\n\n" +
-                                         "" + platformName + "(" + user.uid + ")계정으로\n 게임을 이어서 플레이 하시겠습니까?\n" + 
-                                         "예를 선택하시면 모든 창을 닫고 로그인 화면으로 이동합니다."); 
+				message = platformName + "(" + user.uid + ") 계정은\n" +
+                                         user.platformUID  + " 유저키의 게임 데이터를 사용 중인 \n계정이어서 연동이 불가합니다.\n\n" +
+                                         platformName + "(" + user.uid + ")계정으로\n 게임을 이어서 플레이 하시겠습니까?\n" + 
+                                         "예를 선택하시면 모든 창을 닫고 로그인 화면으로 이동합니다.";
 			} else {
-                message = string.Format("" + platformName + "(" + user.email + ") 계정은\n" +
-                                        "" + user.platformUID  + " 유저키의 게임 데이터를 사용 중인 \n계정이어서 연동이 불가합니다.\n\n" +
-                                        "" + platformName + "(" + user.email + ")계정으로\n 게임을 이어서 플레이 하시겠습니까?\n" + 
-                                        "예를 선택하시면 모든 창을 닫고 로그인 화면으로 이동합니다.");
+                message = platformName + "(" + user.email + ") 계정은\n" +
+                                        user.platformUID  + " 유저키의 게임 데이터를 사용 중인 \n계정이어서 연동이 불가합니다.\n\n" +
+                                        platformName + "(" + user.email + ")계정으로\n 게임을 이어서 플레이 하시겠습니까?\n" + 
+                                        "예를 선택하시면 모든 창을 닫고 로그인 화면으로 이동합니다.";
 			}
 
             Gong.Platform.GPSDK.PushLog("message : " + message);

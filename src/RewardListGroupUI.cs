@@ -90,6 +90,6 @@ public class RewardListGroupUI : UIBase
         {
             uiGrid.repositionNow = true;
         }
-        uiScrollView.enabled = (uiGrid.transform.childCount > 5) ? true : false;
+        uiScrollView.enabled = uiGrid.transform.childCount > 5;
     }
 }

@@ -136,7 +136,7 @@ public class RewardSimpleInfoGroupUI : UIBase
         else
         {
             itemNodeUI.Apply(vsInfo);
-            itemNodeUI.name = string.Format("RewardSimpleInfoListItem_Grade");
+            itemNodeUI.name = "RewardSimpleInfoListItem_Grade";
         }
     }
 
@@ -169,7 +169,7 @@ public class RewardSimpleInfoGroupUI : UIBase
         {
             uiGrid.repositionNow = true;
         }
-        uiScrollView.enabled = (uiGrid.transform.childCount > 4) ? true : false;
+        uiScrollView.enabled = uiGrid.transform.childCount > 4;
     }
 
     private bool IsRanker(VersusNewResultRewardData inData, VersusInfo vsInfo)
