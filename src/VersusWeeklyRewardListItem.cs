@@ -118,8 +118,7 @@ public class VersusWeeklyRewardListItem : UIBase
 
         if (classData != null)
         {
-            Versus.eModeType modeType = currVsInfo.modeType;
-            VersusNewResultRewardData rewardData = VersusNewWeeklyResultRewardTBL.GetData(modeType, currRewardType, rank);
+            VersusNewResultRewardData rewardData = VersusNewWeeklyResultRewardTBL.GetData(currVsInfo.modeType, currRewardType, rank);
 
             if (rewardData != null)
             {
@@ -149,8 +148,8 @@ public class VersusWeeklyRewardListItem : UIBase
         }
 
         // 별반드시 첫번째 아이템은 보상은 골드이다 
-        var pItemToolData = ItemTBL.GetDataByCategory(ITEM_EFFECT_CATEGORY.GameMoney);
-        uiRewardItems[0].Apply(new ItemUnit(pItemToolData.uID, (int)rewardData.rewardMoney), true);
+        var moneyItemData = ItemTBL.GetDataByCategory(ITEM_EFFECT_CATEGORY.GameMoney);
+        uiRewardItems[0].Apply(new ItemUnit(moneyItemData.uID, (int)rewardData.rewardMoney), true);
 
         //골드 이외 아의템은 ItemID가 0보다 크면 표시
         if (0 < rewardData.rewardItemId1)
