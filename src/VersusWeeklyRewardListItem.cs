@@ -149,25 +149,25 @@ public class VersusWeeklyRewardListItem : UIBase
 
         // 별반드시 첫번째 아이템은 보상은 골드이다 
         var moneyItemData = ItemTBL.GetDataByCategory(ITEM_EFFECT_CATEGORY.GameMoney);
-        uiRewardItems[0].Apply(new ItemUnit(moneyItemData.uID, (int)rewardData.rewardMoney), true);
+        uiRewardItems[(int)eRewardIconType.Money].Apply(new ItemUnit(moneyItemData.uID, (int)rewardData.rewardMoney), true);
 
         //골드 이외 아의템은 ItemID가 0보다 크면 표시
         if (0 < rewardData.rewardItemId1)
         {
-            uiRewardItems[1].Apply(new ItemUnit(rewardData.rewardItemId1, rewardData.rewardItemValue1), true);
+            uiRewardItems[(int)eRewardIconType.Item1].Apply(new ItemUnit(rewardData.rewardItemId1, rewardData.rewardItemValue1), true);
         }
         else
         {
-            UIUtil.SetActive(uiRewardItems[1].goItemRoot, false);
+            UIUtil.SetActive(uiRewardItems[(int)eRewardIconType.Item1].goItemRoot, false);
         }
         
         if (0 < rewardData.rewardItemId2)
         {
-            uiRewardItems[2].Apply(new ItemUnit(rewardData.rewardItemId2, rewardData.rewardItemValue2), true);
+            uiRewardItems[(int)eRewardIconType.Item2].Apply(new ItemUnit(rewardData.rewardItemId2, rewardData.rewardItemValue2), true);
         }
         else
         {
-            UIUtil.SetActive(uiRewardItems[2].goItemRoot, false);
+            UIUtil.SetActive(uiRewardItems[(int)eRewardIconType.Item2].goItemRoot, false);
         }
     }
 
